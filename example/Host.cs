@@ -1,0 +1,81 @@
+using System;
+using System.Globalization;
+using System.Text;
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Does the host's part, as the player would: one command a line (wait, aim, click, type, show).
+/// </summary>
+public class Host
+{
+    public readonly SpaceScene Scene;
+
+    public Host(SpaceScene scene)
+    {
+        Scene = scene;
+    }
+
+    /// <summary>Runs one command and returns what it prints, or an empty string.</summary>
+    public string Execute(string line)
+    {
+        string[] words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+        if (words.Length == 0)
+            return "";
+        string rest = words.Length > 1 ? words[1] : "";
+
+        switch (words[0])
+        {
+            case "wait":
+                Engine.Run(Number(rest));
+                return "";
+            case "aim":
+                string[] xy = rest.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                Input.mousePosition = new Vector3(Number(xy[0]), Number(xy[1]), 0f);
+                return "";
+            case "click":
+                return Click(rest);
+            case "type":
+                // As the entry's change would: the text is set, then WarnWarp checks it.
+                Scene.Player.Txt_Warp.text = rest;
+                Scene.Player.WarnWarp();
+                return "";
+            case "show":
+                return Show();
+            default:
+                return "unknown command: " + words[0] + " (wait S, aim X Y, click NAME, type TEXT, show)";
+        }
+    }
+
+    static float Number(string text) => float.Parse(text, CultureInfo.InvariantCulture);
+
+    string Click(string name)
+    {
+        if (!Scene.Buttons.TryGetValue(name, out Button button))
+            return "no button " + name;
+        if (!button.gameObject.activeInHierarchy)
+            return name + " is not on the screen";
+        if (!button.interactable)
+            return name + " is locked";
+        button.onClick.Invoke();
+        return "";
+    }
+
+    /// <summary>Every active Text and floating text as "name: text", then the game's state.</summary>
+    string Show()
+    {
+        StringBuilder output = new StringBuilder();
+        foreach (GameObject go in Engine.Objects)
+        {
+            if (!go.activeInHierarchy)
+                continue;
+            string text = go.GetComponent<Text>()?.text ?? go.GetComponent<TextMesh>()?.text;
+            if (text != null)
+                output.AppendLine(go.name + ": " + text.Replace("\n", " / "));
+        }
+        output.Append("LightYear: " + Scene.GM.LightYear.ToString("0.00", CultureInfo.InvariantCulture)
+            + ", QuestArea: " + Scene.GM.QuestArea
+            + ", Mobs: " + GameObject.FindGameObjectsWithTag("Mob").Length);
+        return output.ToString();
+    }
+}
