@@ -63,6 +63,7 @@ public class SpaceScene
         pirate.GetComponent<MobMove>().UFOMax = 4f;
 
         GameObject mob = MobPrefab("Mob", prefabs, 0, 0f, 0f, 0f);
+        mob.GetComponent<MobMove>().FarAway = 20f;
         GameObject king = MobPrefab("King", prefabs, 0, 0f, 0f, 0f);
         king.GetComponent<MobMove>().King = true;
 
@@ -83,7 +84,7 @@ public class SpaceScene
         GameObject bullet = Make("Bullet", prefabs, "Bullet");
         bullet.AddComponent<SpriteRenderer>();
         bullet.AddComponent<Rigidbody2D>();
-        bullet.AddComponent<CircleCollider2D>().radius = 0.3f;
+        bullet.AddComponent<CircleCollider2D>().radius = 1f;
         bullet.AddComponent<BulletMove>();
 
         GameObject blast = Make("Blast", prefabs, "Bullet");
@@ -96,13 +97,13 @@ public class SpaceScene
         GameObject gm = Make("GM", null, "GM");
         GM = gm.AddComponent<GMMove>();
         GM.GameStart = true;
-        GM.LightSpeed = 0.1f;
+        GM.LightSpeed = 0.03f;
         GM.Boss = boss;
         GM.UFO = ufo;
         GM.Pirate = pirate;
         GM.CoolMaxMob = 1.5f;
-        GM.CoolMaxStar = 6f;
-        GM.CoolCurStar = 6f;
+        GM.CoolMaxStar = 20f;
+        GM.CoolCurStar = 20f;
         GM.CoolMaxBoss = 120f;
         GM.CoolCurBoss = 90f;
         GM.CoolMaxUFO = 150f;
@@ -116,12 +117,12 @@ public class SpaceScene
         mobs.Mobs = new GameObject[40];
         mobs.Mob_Img = Blanks("Mob", 3);
         mobs.Mob_Clr = Colors(10);
-        mobs.Mob_HPa = new double[] { 3, 4, 6 };
-        mobs.Mob_HPb = new double[] { 1, 2, 3 };
-        mobs.Mob_Spa = new float[] { 2f, 2.5f, 1.5f };
+        mobs.Mob_HPa = new double[] { 1, 2, 3 };
+        mobs.Mob_HPb = new double[] { 1, 1, 2 };
+        mobs.Mob_Spa = new float[] { 1.5f, 2f, 1.2f };
         mobs.Mob_Spb = new float[] { 0.05f, 0.05f, 0.05f };
-        mobs.Mob_Mya = new float[] { 1f, 1.5f, 2f };
-        mobs.Mob_Myb = new float[] { 0.1f, 0.1f, 0.2f };
+        mobs.Mob_Mya = new float[] { 0.3f, 0.5f, 0.7f };
+        mobs.Mob_Myb = new float[] { 0.05f, 0.05f, 0.1f };
         mobs.Mob_Dfa = new float[] { 1f, 0.8f, 0.6f };
         mobs.Mob_Dfb = new float[] { 0f, 0f, 0f };
         mobs.Mob_Max = new float[] { 10f, 10f, 10f };
@@ -144,8 +145,8 @@ public class SpaceScene
         stars.Stars = new GameObject[20];
         stars.Star_Spa = new float[] { 3f, 4f };
         stars.Star_Spb = new float[] { 0.1f, 0.1f };
-        stars.Star_Mya = new float[] { 1f, 2f };
-        stars.Star_Myb = new float[] { 0.1f, 0.2f };
+        stars.Star_Mya = new float[] { 0.2f, 0.4f };
+        stars.Star_Myb = new float[] { 0.02f, 0.04f };
         stars.Star_Max = new float[] { 10f, 10f };
 
         SmokePooling smokes = gm.AddComponent<SmokePooling>();
@@ -416,7 +417,7 @@ public class SpaceScene
         GameObject go = Make(name, prefabs, "Mob");
         go.AddComponent<SpriteRenderer>();
         go.AddComponent<Rigidbody2D>();
-        go.AddComponent<CircleCollider2D>();
+        go.AddComponent<CircleCollider2D>().radius = 1f;
         MobMove mob = go.AddComponent<MobMove>();
         mob.Ice = Make("Ice", go);
         mob.FarAway = 25f;

@@ -45,3 +45,44 @@ static class Play
 
     public static GameObject[] Mobs() => GameObject.FindGameObjectsWithTag("Mob");
 }
+
+static class Scenes
+{
+    /// <summary>Holds back the spawners, so that a test places what it needs.</summary>
+    public static void Quiet(this Host host)
+    {
+        GMMove gm = host.Scene.GM;
+        gm.CoolCurMob = gm.CoolCurStar = gm.CoolCurBoss = gm.CoolCurUFO = gm.CoolCurPirate = 10000f;
+    }
+
+    /// <summary>A pooled mob of that kind, made as GMMove makes one, then put at the point.</summary>
+    public static MobMove Spawn(this Host host, int kind, float x, float y)
+    {
+        MobPooling pool = host.Scene.GM.GetComponent<MobPooling>();
+        GameObject[] before = pool.Mobs.Where(m => m.activeSelf).ToArray();
+        pool.MakeMob(kind, 0);
+        GameObject made = pool.Mobs.First(m => m.activeSelf && !before.Contains(m));
+        made.transform.position = new Vector3(x, y, 0f);
+        return made.GetComponent<MobMove>();
+    }
+
+    public static StarMove SpawnStar(this Host host, float x, float y)
+    {
+        StarPooling pool = host.Scene.GM.GetComponent<StarPooling>();
+        GameObject[] before = pool.Stars.Where(s => s.activeSelf).ToArray();
+        pool.MakeStar(0, 0);
+        GameObject made = pool.Stars.First(s => s.activeSelf && !before.Contains(s));
+        made.transform.position = new Vector3(x, y, 0f);
+        return made.GetComponent<StarMove>();
+    }
+
+    public static bool Shown(this Host host, string name) => host.Scene.Buttons.ContainsKey(name)
+        ? host.Scene.Buttons[name].gameObject.activeInHierarchy
+        : Engine.Objects.Any(o => o.name == name && o.activeInHierarchy);
+
+    public static string Text(this Host host, string name)
+    {
+        string line = host.Do("show").Split('\n').FirstOrDefault(l => l.StartsWith(name + ": "));
+        return line?.Substring(name.Length + 2);
+    }
+}
