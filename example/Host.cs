@@ -19,6 +19,19 @@ public class Host
     /// <summary>Runs one command and returns what it prints, or an empty string.</summary>
     public string Execute(string line)
     {
+        // As Unity does with a handler's exception, it is shown and play goes on.
+        try
+        {
+            return Command(line);
+        }
+        catch (Exception e)
+        {
+            return e.GetType().Name + ": " + e.Message;
+        }
+    }
+
+    string Command(string line)
+    {
         string[] words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0)
             return "";
