@@ -35,6 +35,7 @@ public class JobTests
             return seen.IsSupersetOf(new[] { "Mob(Clone)", "Star(Clone)", "Boss(Clone)", "UFO(Clone)", "Pirate(Clone)" });
         }, 130f);
         Assert.Superset(new HashSet<string> { "Mob(Clone)", "Star(Clone)", "Boss(Clone)", "UFO(Clone)", "Pirate(Clone)" }, seen);
+        Assert.True(host.Scene.GM.LightYear >= 3f);
     }
 
     [Fact]
@@ -259,20 +260,25 @@ public class JobTests
     [Fact]
     public void RockShop_CrackPaysAfterHammer_InterstitialEveryFewCracks_RewardedAdCracksAll_TabsSwitch()
     {
-        Host host = Play.Start(() => PlayerPrefs.SetInt("Stone", 12));
+        Host host = Play.Start(() =>
+        {
+            PlayerPrefs.SetInt("Stone", 13);
+            PlayerPrefs.SetInt("StoneAds", 0);
+        });
         host.Do("wait 0.1", "click ShopOpen", "click StoneShop", "wait 0.1");
-        Assert.Equal("남은 암석 : 12개", host.Text("Txt_StoneNum"));
+        Assert.Equal("남은 암석 : 13개", host.Text("Txt_StoneNum"));
 
         host.Do("click StartHammer");
         Assert.Equal("까는 중...", host.Text("Txt_Result"));
         Assert.Equal("StartHammer is locked", host.Do("click StartHammer"));
         host.Do("wait 1.1");
         Assert.EndsWith("나왔습니다! (+" + (host.Scene.Player.PowerStone > 0 ? host.Scene.Player.PowerStone + "개)" : host.Scene.Player.Money.ToString("#,##0") + "원)"), host.Text("Txt_Result"));
-        Assert.Equal(11, host.Scene.Player.Stone);
+        Assert.Equal(12, host.Scene.Player.Stone);
+        Assert.Equal(1, host.Scene.GM.GetComponent<AdMobMove>().Inter.Shown);
 
-        for (int i = 0; i < 3; i++)
+        for (int i = 0; i < 11; i++)
             host.Do("click StartHammer", "wait 1.1");
-        Assert.Equal(1, host.Scene.GM.GetComponent<AdMobMove>().Inter.Shown);   // the fourth crack
+        Assert.Equal(2, host.Scene.GM.GetComponent<AdMobMove>().Inter.Shown);   // and the twelfth
 
         host.Do("click ShowRewardedAd");
         Assert.Equal(0, host.Scene.Player.Stone);
