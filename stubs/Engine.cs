@@ -13,7 +13,7 @@ namespace UnityEngine
 
         static readonly List<GameObject> objects = new List<GameObject>();
         static readonly List<Object> doomed = new List<Object>();
-        static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
+        static readonly Dictionary<(Type, string), (MethodInfo, bool)> methods = new Dictionary<(Type, string), (MethodInfo, bool)>();
         static HashSet<(Collider2D, Collider2D)> contacts = new HashSet<(Collider2D, Collider2D)>();
         static long lastId;
         static bool stepping;
@@ -198,8 +198,9 @@ namespace UnityEngine
         static void Send(MonoBehaviour target, string message, object argument)
         {
             Type type = target.GetType();
-            if (!methods.TryGetValue((type, message), out MethodInfo method))
+            if (!methods.TryGetValue((type, message), out (MethodInfo, bool) found))
             {
+                MethodInfo method = null;
                 for (Type t = type; method == null && t != null && t != typeof(MonoBehaviour); t = t.BaseType)
                 {
                     foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -211,14 +212,16 @@ namespace UnityEngine
                         }
                     }
                 }
-                methods[(type, message)] = method;
+                found = (method, method != null && method.GetParameters().Length == 1);
+                methods[(type, message)] = found;
             }
-            if (method == null)
+            (MethodInfo handler, bool takesArgument) = found;
+            if (handler == null)
                 return;
 
             try
             {
-                method.Invoke(target, method.GetParameters().Length == 0 ? null : new[] { argument });
+                handler.Invoke(target, takesArgument ? new[] { argument } : null);
             }
             catch (TargetInvocationException e)
             {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Advertisements;
 using Xunit;
 
 /// <summary>One test a job of the game, as a player plays it.</summary>
