@@ -64,6 +64,7 @@ public class Host
 
     string Click(string name)
     {
+        Engine.StartPending();
         if (!Scene.Buttons.TryGetValue(name, out Button button))
             return "no button " + name;
         if (!button.gameObject.activeInHierarchy)
@@ -74,7 +75,10 @@ public class Host
         return "";
     }
 
-    /// <summary>Every active Text and floating text as "name: text", then the game's state.</summary>
+    /// <summary>
+    /// Every active Text and floating text as "name: text", each mob and star at the screen pixel that
+    /// `aim` takes, each cooling skill's fill, then the game's state and the ship's heading.
+    /// </summary>
     string Show()
     {
         StringBuilder output = new StringBuilder();
@@ -86,9 +90,24 @@ public class Host
             if (text != null)
                 output.AppendLine(go.name + ": " + text.Replace("\n", " / "));
         }
+        foreach (GameObject go in Engine.Objects)
+        {
+            if (go.activeInHierarchy && (go.tag == "Mob" || go.tag == "Star"))
+            {
+                Vector3 pixel = Camera.main.WorldToScreenPoint(go.transform.position);
+                output.AppendLine(go.name + " at " + Math.Round(pixel.x) + ", " + Math.Round(pixel.y));
+            }
+        }
+        foreach (GameObject go in Engine.Objects)
+        {
+            Image image = go.GetComponent<Image>();
+            if (go.activeInHierarchy && image != null && image.fillAmount < 1f)
+                output.AppendLine(go.name + ": " + Math.Floor(image.fillAmount * 100f) + "%");
+        }
         output.Append("LightYear: " + Scene.GM.LightYear.ToString("0.00", CultureInfo.InvariantCulture)
             + ", QuestArea: " + Scene.GM.QuestArea
-            + ", Mobs: " + GameObject.FindGameObjectsWithTag("Mob").Length);
+            + ", Mobs: " + GameObject.FindGameObjectsWithTag("Mob").Length
+            + ", LookAngle: " + Scene.Player.LookAngle.ToString("0", CultureInfo.InvariantCulture));
         return output.ToString();
     }
 }

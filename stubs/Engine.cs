@@ -36,12 +36,16 @@ namespace UnityEngine
             Playing = false;
         }
 
-        /// <summary>Loads the scene that was built: Awake for what is active, now that all fields are set.</summary>
+        /// <summary>
+        /// Loads the scene that was built: Awake for what is active, now that all fields are set, then the
+        /// first step, as Unity runs a first frame before the player sees anything.
+        /// </summary>
         public static void Play()
         {
             Playing = true;
             foreach (GameObject go in objects.ToArray())
                 WakeComponents(go);
+            Step();
         }
 
         /// <summary>Runs the fixed steps of that many seconds.</summary>
@@ -101,6 +105,28 @@ namespace UnityEngine
 
         static bool Live(Behaviour b) => b.enabled && !b.destroyed && b.gameObject.activeInHierarchy;
 
+        /// <summary>
+        /// Start for every live behaviour not yet started, with no time passing: in Unity a press comes in a
+        /// later frame than the one that showed its panel, and Start has run by then.
+        /// </summary>
+        public static void StartPending()
+        {
+            foreach (GameObject go in objects.ToArray())
+            {
+                foreach (Component c in go.components.ToArray())
+                {
+                    if (c is MonoBehaviour mb && Live(mb) && !mb.started)
+                        Begin(mb);
+                }
+            }
+        }
+
+        static void Begin(MonoBehaviour mb)
+        {
+            mb.started = true;
+            Send(mb, "Start", null);
+        }
+
         /// <summary>Sends the message to every live behaviour, with Start first for one not yet started.</summary>
         static void Broadcast(string message)
         {
@@ -113,10 +139,7 @@ namespace UnityEngine
                     if (c is MonoBehaviour mb && Live(mb))
                     {
                         if (!mb.started)
-                        {
-                            mb.started = true;
-                            Send(mb, "Start", null);
-                        }
+                            Begin(mb);
                         if (Live(mb))
                             Send(mb, message, null);
                     }

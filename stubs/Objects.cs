@@ -310,5 +310,12 @@ namespace UnityEngine
             Vector3 center = transform.position;
             return new Vector3(center.x + (position.x - pixelWidth / 2f) * unit, center.y + (position.y - pixelHeight / 2f) * unit, center.z + position.z);
         }
+
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            float unit = 2f * orthographicSize / pixelHeight;
+            Vector3 center = transform.position;
+            return new Vector3((position.x - center.x) / unit + pixelWidth / 2f, (position.y - center.y) / unit + pixelHeight / 2f, position.z - center.z);
+        }
     }
 }

@@ -12,10 +12,13 @@ public class JobTests
     public void Play_EveryKindSpawnsAndFliesIn_AndAKillPaysWithSmokeAndText()
     {
         Host host = Play.Start(() => PlayerPrefs.SetInt("BasicLevel", 20));
-        Assert.True(host.WaitFor(() => Play.Mobs().Length > 0, 2f));
-        GameObject mob = Play.Mobs()[0];
+        GameObject mob = Play.Mobs().Single();
         float far = mob.transform.position.magnitude;
-        host.AimAt(mob.transform.position);
+        string shown = host.Do("show").Split('\n').Single(l => l.StartsWith("Mob(Clone) at "));
+        host.Do("aim " + shown.Substring("Mob(Clone) at ".Length).Replace(",", ""), "wait 0.02");
+        float heading = host.Scene.Player.LookAngle * MathF.PI / 180f;
+        Vector3 toMob = mob.transform.position.normalized;
+        Assert.True(-MathF.Sin(heading) * toMob.x + MathF.Cos(heading) * toMob.y > 0.99f);
         host.Do("wait 0.5");
         Assert.True(mob.transform.position.magnitude < far);
 
@@ -42,11 +45,11 @@ public class JobTests
     {
         Host host = Play.Start();
         host.Quiet();
-        host.Do("aim 1280 360", "wait 0.1");
+        host.Do("aim 1280 360", "wait 0.6");
 
         Assert.Equal(270f, host.Scene.Player.LookAngle, 2);
         Assert.Equal(270f, host.Scene.Player.Ship.transform.localRotation.eulerAngles.z, 2);
-        Rigidbody2D shot = Engine.Objects.First(o => o.name == "Bullet(Clone)" && o.activeInHierarchy).GetComponent<Rigidbody2D>();
+        Rigidbody2D shot = Engine.Objects.Last(o => o.name == "Bullet(Clone)" && o.activeInHierarchy).GetComponent<Rigidbody2D>();
         Assert.Equal(50f, shot.velocity.x, 2);
         Assert.Equal(0f, shot.velocity.y, 2);
     }
@@ -259,25 +262,21 @@ public class JobTests
     [Fact]
     public void RockShop_CrackPaysAfterHammer_InterstitialEveryFewCracks_RewardedAdCracksAll_TabsSwitch()
     {
-        Host host = Play.Start(() =>
-        {
-            PlayerPrefs.SetInt("Stone", 13);
-            PlayerPrefs.SetInt("StoneAds", 0);
-        });
-        host.Do("wait 0.1", "click ShopOpen", "click StoneShop", "wait 0.1");
-        Assert.Equal("남은 암석 : 13개", host.Text("Txt_StoneNum"));
-
-        host.Do("click StartHammer");
+        Host host = Play.Start(() => PlayerPrefs.SetInt("Stone", 16));
+        host.Do("click ShopOpen", "click StoneShop", "click StartHammer");
         Assert.Equal("까는 중...", host.Text("Txt_Result"));
         Assert.Equal("StartHammer is locked", host.Do("click StartHammer"));
         host.Do("wait 1.1");
         Assert.EndsWith("나왔습니다! (+" + (host.Scene.Player.PowerStone > 0 ? host.Scene.Player.PowerStone + "개)" : host.Scene.Player.Money.ToString("#,##0") + "원)"), host.Text("Txt_Result"));
-        Assert.Equal(12, host.Scene.Player.Stone);
-        Assert.Equal(1, host.Scene.GM.GetComponent<AdMobMove>().Inter.Shown);
+        Assert.Equal("남은 암석 : 15개", host.Text("Txt_StoneNum"));
+        host.Do("click StartHammer", "wait 1.1", "click StartHammer", "wait 1.1");
+        Assert.Equal(0, host.Scene.GM.GetComponent<AdMobMove>().Inter.Shown);
+        host.Do("click StartHammer", "wait 1.1");
+        Assert.Equal(1, host.Scene.GM.GetComponent<AdMobMove>().Inter.Shown);   // the fourth crack
 
         for (int i = 0; i < 11; i++)
             host.Do("click StartHammer", "wait 1.1");
-        Assert.Equal(2, host.Scene.GM.GetComponent<AdMobMove>().Inter.Shown);   // and the twelfth
+        Assert.Equal(2, host.Scene.GM.GetComponent<AdMobMove>().Inter.Shown);   // and the fifteenth
 
         host.Do("click ShowRewardedAd");
         Assert.Equal(0, host.Scene.Player.Stone);

@@ -48,11 +48,13 @@ static class Play
 
 static class Scenes
 {
-    /// <summary>Holds back the spawners, so that a test places what it needs.</summary>
+    /// <summary>Holds back the spawners and takes back the load's first mob, so that a test places what it needs.</summary>
     public static void Quiet(this Host host)
     {
         GMMove gm = host.Scene.GM;
         gm.CoolCurMob = gm.CoolCurStar = gm.CoolCurBoss = gm.CoolCurUFO = gm.CoolCurPirate = 10000f;
+        foreach (GameObject mob in Play.Mobs())
+            mob.GetComponent<MobMove>().DestoryMob();
     }
 
     /// <summary>A pooled mob of that kind, made as GMMove makes one, then put at the point.</summary>

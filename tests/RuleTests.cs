@@ -176,8 +176,8 @@ public class RuleTests
     {
         Host host = Play.Start();
         host.Quiet();
-        host.Do("aim 1280 360", "wait 0.02", "click ShopOpen", "wait 0.02");
-        GameObject shot = Engine.Objects.First(o => o.name == "Bullet(Clone)" && o.activeInHierarchy);
+        host.Do("aim 1280 360", "wait 0.6", "click ShopOpen", "wait 0.02");
+        GameObject shot = Engine.Objects.Last(o => o.name == "Bullet(Clone)" && o.activeInHierarchy);
         Vector3 held = shot.transform.position;
         host.Scene.Player.CoolCur = 100f;                  // no other shot takes the slot
         host.Do("wait 2");
