@@ -1,5 +1,6 @@
 using System;
 using System.Globalization;
+using System.Linq;
 using System.Text;
 using UnityEngine;
 using UnityEngine.UI;
@@ -90,13 +91,12 @@ public class Host
             if (text != null)
                 output.AppendLine(go.name + ": " + text.Replace("\n", " / "));
         }
-        foreach (GameObject go in Engine.Objects)
+        GameObject[] mobs = GameObject.FindGameObjectsWithTag("Mob");
+        Camera camera = Camera.main;
+        foreach (GameObject go in mobs.Concat(GameObject.FindGameObjectsWithTag("Star")))
         {
-            if (go.activeInHierarchy && (go.tag == "Mob" || go.tag == "Star"))
-            {
-                Vector3 pixel = Camera.main.WorldToScreenPoint(go.transform.position);
-                output.AppendLine(go.name + " at " + Math.Round(pixel.x) + ", " + Math.Round(pixel.y));
-            }
+            Vector3 pixel = camera.WorldToScreenPoint(go.transform.position);
+            output.AppendLine(go.name + " at " + Math.Round(pixel.x) + ", " + Math.Round(pixel.y));
         }
         foreach (GameObject go in Engine.Objects)
         {
@@ -106,7 +106,7 @@ public class Host
         }
         output.Append("LightYear: " + Scene.GM.LightYear.ToString("0.00", CultureInfo.InvariantCulture)
             + ", QuestArea: " + Scene.GM.QuestArea
-            + ", Mobs: " + GameObject.FindGameObjectsWithTag("Mob").Length
+            + ", Mobs: " + mobs.Length
             + ", LookAngle: " + Scene.Player.LookAngle.ToString("0", CultureInfo.InvariantCulture));
         return output.ToString();
     }

@@ -18,7 +18,7 @@ public class SpaceScene
 
     static readonly string Letters = "ABCDEFGHIJKLMNOP";
 
-    /// <summary>Empties the engine's scene, builds this one and loads it (Awake for what is active).</summary>
+    /// <summary>Empties the engine's scene, builds this one and loads it (Awake for what is active, then the first step).</summary>
     public static SpaceScene Build()
     {
         Engine.Reset();
