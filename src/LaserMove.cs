@@ -64,7 +64,7 @@ public class LaserMove : MonoBehaviour
         {
             // Pooled mobs are only deactivated, so entries with Using false are dropped, along
             // with destroyed ones that compare equal to null.
-            for (int i = 0; i < Mobs.Count; i++)
+            for (int i = Mobs.Count - 1; i >= 0; i--)
             {
                 if ((GameObject)Mobs[i] != null) 
                 {

@@ -65,7 +65,7 @@ public class ShootGunMove : MonoBehaviour
         {
             // Mobs that have been destroyed or returned to the pool (Using false) leave the list
             // here.
-            for (int i = 0; i < Mobs.Count; i++)
+            for (int i = Mobs.Count - 1; i >= 0; i--)
             {
                 if ((GameObject)Mobs[i] != null)
                 {

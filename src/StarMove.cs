@@ -151,6 +151,9 @@ public class StarMove : MonoBehaviour
         transform.localScale = new Vector3(Size, Size, 1);
 
         GetComponent<Rigidbody2D>().angularVelocity = Random.Range(100f, 250f);
+        // A reused star comes back with the velocity it was pooled with; at rest, FixedUpdate aims
+        // it at the origin from its new spot.
+        GetComponent<Rigidbody2D>().velocity = Vector2.zero;
     }
 
     /// <summary>

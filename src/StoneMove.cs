@@ -158,8 +158,8 @@ public class StoneMove : MonoBehaviour
 
         Player.GetComponent<PlayerMove>().Money = System.Math.Min(Player.GetComponent<PlayerMove>().Money + Money, 500000000000);
         // PS is summed as a float. 1000 rolls of at most 10 stay far below 16777216, where float
-        // integers stop being exact.
-        Player.GetComponent<PlayerMove>().PowerStone = (int)Mathf.Clamp(Player.GetComponent<PlayerMove>().PowerStone + PS, 0, 2000000000);
+        // integers stop being exact, so it is added to the stones as a whole number.
+        Player.GetComponent<PlayerMove>().PowerStone = Mathf.Clamp(Player.GetComponent<PlayerMove>().PowerStone + (int)PS, 0, 2000000000);
 
         // Buttons unlock in OKOneShot when the panel is closed.
         for (int i = 0; i < Buttons.Length; i++)

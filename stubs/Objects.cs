@@ -64,19 +64,14 @@ namespace UnityEngine
         public bool activeInHierarchy => active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
         /// <summary>
-        /// During play, activating wakes what has not been woken yet. Deactivating takes the body out
-        /// of the physics, so it comes back at rest.
+        /// During play, activating wakes what has not been woken yet. A body keeps its velocity
+        /// while inactive, as in Unity.
         /// </summary>
         public void SetActive(bool value)
         {
             active = value;
             if (value)
                 Engine.Wake(this);
-            else if (GetComponent<Rigidbody2D>() is Rigidbody2D body)
-            {
-                body.velocity = Vector2.zero;
-                body.angularVelocity = 0f;
-            }
         }
 
         public T GetComponent<T>() where T : class

@@ -83,6 +83,14 @@ public class JobTests
         host.SpawnStar(0f, 1.9f);
         host.Do("wait 0.1");
         Assert.Equal(940d, host.Scene.Player.Money);   // 20 + 0.2 * 20 * 5
+
+        // The star that fell on the ship is back in the pool; made again, it flies in from its new spot.
+        host.Scene.GM.GetComponent<StarPooling>().MakeStar(0, 0);
+        host.Do("wait 0.02");
+        Transform star = GameObject.FindGameObjectsWithTag("Star").Single().transform;
+        Vector2 heading = star.GetComponent<Rigidbody2D>().velocity.normalized;
+        Vector3 fromOrigin = star.position.normalized;
+        Assert.True(-(heading.x * fromOrigin.x + heading.y * fromOrigin.y) > 0.99f);
     }
 
     [Fact]
