@@ -21,7 +21,7 @@ public class BulletPooling : MonoBehaviour
     {
         for (int i = 0; i < Bullets.Length; i++)
         {
-            Bullets[i] = Instantiate(Bullet, transform.position, Quaternion.identity) as GameObject;
+            Bullets[i] = Instantiate(Bullet, transform.position, Quaternion.identity);
             Bullets[i].SetActive(false);
             Bullets[i].transform.parent = Pool.transform;              // 계층상 정리를 위해 날림기 오브젝트들에 부모를 부여
         }

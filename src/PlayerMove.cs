@@ -218,7 +218,7 @@ public class PlayerMove : MonoBehaviour {
 			// turns it into a full 0 to 360 z rotation. For example, a pointer straight to the
 			// right gives 90, which becomes 270, and Euler z 270 turns the ship's up axis toward
 			// +x.
-			if (Look.x >= (float)0)
+			if (Look.x >= 0f)
 			{
 				LookAngle = 360f - Vector3.Angle(new Vector3(0f, 1f, 0f), Look);
 			}
@@ -504,7 +504,7 @@ public class PlayerMove : MonoBehaviour {
 					CoolCurG = CoolMaxG;
 					// G bombs are created with Instantiate rather than taken from BulletPooling,
 					// so every shot allocates a new object.
-					GameObject Boom = (GameObject)Instantiate (BulletG, this.transform.position, Ship.transform.localRotation);
+					GameObject Boom = Instantiate (BulletG, this.transform.position, Ship.transform.localRotation);
 					Boom.GetComponent<BoomMove>().Power = Power * PowerG;
 					Boom.GetComponent<BoomMove>().Super = SuperPowerC; //초월 - IPS 설정 업로드
 				}

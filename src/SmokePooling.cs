@@ -19,7 +19,7 @@ public class SmokePooling : MonoBehaviour
     {
         for (int i = 0; i < Smokes.Length; i++)
         {
-            Smokes[i] = Instantiate(Smoke, transform.position, Quaternion.identity) as GameObject;
+            Smokes[i] = Instantiate(Smoke, transform.position, Quaternion.identity);
             Smokes[i].SetActive(false);
             Smokes[i].transform.parent = Pool.transform;              // 계층상 정리를 위해 날림기 오브젝트들에 부모를 부여
         }

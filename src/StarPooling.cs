@@ -23,7 +23,7 @@ public class StarPooling : MonoBehaviour
     {
         for (int i = 0; i < Stars.Length; i++)
         {
-            Stars[i] = Instantiate(Star, transform.position, Quaternion.identity) as GameObject;
+            Stars[i] = Instantiate(Star, transform.position, Quaternion.identity);
             Stars[i].SetActive(false);
             Stars[i].transform.parent = Pool.transform;              // 계층상 정리를 위해 날림기 오브젝트들에 부모를 부여
         }

@@ -16,7 +16,7 @@ public class TextPooling : MonoBehaviour
     {
         for (int i = 0; i < Texts.Length; i++)
         {
-            Texts[i] = Instantiate(Text, transform.position, Quaternion.identity) as GameObject;
+            Texts[i] = Instantiate(Text, transform.position, Quaternion.identity);
             Texts[i].SetActive(false);
             Texts[i].transform.parent = Pool.transform;              // 계층상 정리를 위해 날림기 오브젝트들에 부모를 부여
         }
