@@ -85,22 +85,22 @@ public class LaserMove : MonoBehaviour
 
                 // FindGameObjectsWithTag returns only active objects, so mobs sitting inactive in
                 // a pool are never hit.
-                GameObject[] MobS = GameObject.FindGameObjectsWithTag("Mob");//모든 몬스터의 콜라이더를 검사(광역
+                GameObject[] AllMob = GameObject.FindGameObjectsWithTag("Mob");//모든 몬스터의 콜라이더를 검사(광역
 
                 //검사하여 Mobs(레이저가 적용하는 위치에 있는 몬스터 배열)에 포함된 몬스터는 추가 피해
-                for (int i = 0; i < MobS.Length; i++)
+                for (int i = 0; i < AllMob.Length; i++)
                 {
-                    if (Mobs.Contains(MobS[i]))
+                    if (Mobs.Contains(AllMob[i]))
                     {
-                        MobS[i].GetComponent<MobMove>().HPPoint -= Power * Mathf.Clamp((MobS[i].GetComponent<MobMove>().Defense + Super), 0f, 1f);
+                        AllMob[i].GetComponent<MobMove>().HPPoint -= Power * Mathf.Clamp((AllMob[i].GetComponent<MobMove>().Defense + Super), 0f, 1f);
 
-                        GM.GetComponent<SmokePooling>().SmokeMob(1, 1, Mathf.Clamp(MobS[i].GetComponent<MobMove>().Size / 2f, 1f, MobS[i].GetComponent<MobMove>().Size / 2f), MobS[i].transform.position);
+                        GM.GetComponent<SmokePooling>().SmokeMob(1, 1, Mathf.Clamp(AllMob[i].GetComponent<MobMove>().Size / 2f, 1f, AllMob[i].GetComponent<MobMove>().Size / 2f), AllMob[i].transform.position);
                         
                         // The mob handles its own death and rewards in its FixedUpdate. Here it is
                         // only dropped from the range list.
-                        if (MobS[i].GetComponent<MobMove>().HPPoint <= 0f)
+                        if (AllMob[i].GetComponent<MobMove>().HPPoint <= 0f)
                         {
-                            Mobs.Remove(MobS[i]);
+                            Mobs.Remove(AllMob[i]);
                         }
                     }
                 }
