@@ -1,7 +1,5 @@
 namespace Facebook.Unity
 {
-	using Facebook.Unity;
-	
 	/// <summary>
 	/// Parameter keys sent with Facebook app events. The service matches on these exact strings.
 	/// </summary>
@@ -32,8 +30,6 @@ namespace Facebook.Unity
 }
 namespace Facebook.Unity
 {
-	using Facebook.Unity;
-	
 	public delegate void FacebookDelegate<T>(T result) where T : IResult;
 	
 	/// <summary>
@@ -68,8 +64,6 @@ namespace Facebook.Unity
 }
 namespace Facebook.Unity
 {
-	using Facebook.Unity;
-	
 	/// <summary>
 	/// Result of an access token refresh, exposing the refreshed AccessToken.
 	/// </summary>
