@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules that the jobs rest on: prices, unlocks, caps, damage, freezing, warp entries, pools.</summary>
+/// <summary>The rules that play rests on: prices, unlocks, caps, damage, freezing, warp entries, pools.</summary>
 public class RuleTests
 {
     static Host Shop(System.Action save)

@@ -5,8 +5,8 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-/// <summary>One test a job of the game, as a player plays it.</summary>
-public class JobTests
+/// <summary>Each thing a player does in the game, one test each, played as a player plays it.</summary>
+public class PlayTests
 {
     [Fact]
     public void Play_EveryKindSpawnsAndFliesIn_AndAKillPaysWithSmokeAndText()
