@@ -234,7 +234,7 @@ public class MobMove : MonoBehaviour
 
     void UFOMove()
     {
-        Vector2 Mypos = Vector3.zero - transform.position;
+        Vector2 ToOrigin = Vector3.zero - transform.position;
         float Angle;
         Vector2 Directional = new Vector2(1, 0);
 
@@ -242,11 +242,11 @@ public class MobMove : MonoBehaviour
         // circle. The result is in radians.
         if (transform.position.y >= 0)
         {
-            Angle = (360f - (Vector2.Angle(Directional, Mypos))) / 180f * Mathf.PI;
+            Angle = (360f - (Vector2.Angle(Directional, ToOrigin))) / 180f * Mathf.PI;
         }
         else
         {
-            Angle = (Vector2.Angle(Directional, Mypos)) / 180f * Mathf.PI;
+            Angle = (Vector2.Angle(Directional, ToOrigin)) / 180f * Mathf.PI;
         }//지평선의 각도 확인
 
         // KANGLE is how far that angle lies from 90 degrees.
@@ -260,16 +260,16 @@ public class MobMove : MonoBehaviour
             {
                 if (transform.position.x < 0)
                 {
-                    gameObject.GetComponent<Rigidbody2D>().velocity = (Mypos.normalized + (new Vector2(Mathf.Cos((KANGLE)), -Mathf.Sin(KANGLE)))) * Speed;
+                    gameObject.GetComponent<Rigidbody2D>().velocity = (ToOrigin.normalized + (new Vector2(Mathf.Cos((KANGLE)), -Mathf.Sin(KANGLE)))) * Speed;
                 }
                 else
                 {
-                    gameObject.GetComponent<Rigidbody2D>().velocity = (Mypos.normalized + (new Vector2(Mathf.Cos((KANGLE)), Mathf.Sin(KANGLE)))) * Speed;
+                    gameObject.GetComponent<Rigidbody2D>().velocity = (ToOrigin.normalized + (new Vector2(Mathf.Cos((KANGLE)), Mathf.Sin(KANGLE)))) * Speed;
                 }
             }
             else
             {
-                gameObject.GetComponent<Rigidbody2D>().velocity = (Mypos.normalized + (new Vector2(Mathf.Cos((KANGLE)), Mathf.Sin(KANGLE)))) * Speed;
+                gameObject.GetComponent<Rigidbody2D>().velocity = (ToOrigin.normalized + (new Vector2(Mathf.Cos((KANGLE)), Mathf.Sin(KANGLE)))) * Speed;
             }
         }
         else
