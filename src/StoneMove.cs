@@ -141,8 +141,7 @@ public class StoneMove : MonoBehaviour
                 Money += System.Math.Min(Multi * 10d + 150d, 500000000000);
             else if (R <= 80f)
             {
-                int PS_Get = Random.Range(1, 11);
-                PS += Mathf.Clamp(PS_Get, 0, 2000000000);
+                PS += Mathf.Clamp(Random.Range(1, 11), 0, 2000000000);
             }
             else if (R <= 95f)
                 Money += System.Math.Min(Multi * 50d + 300d, 500000000000);
