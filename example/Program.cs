@@ -1,7 +1,7 @@
 using System;
 using UnityEngine;
 
-// The start: loads the scene, then reads one command a line from standard input until its end.
+// Loads the scene, then reads one command a line from standard input until its end.
 Host host = new Host(SpaceScene.Build());
 
 string line;
